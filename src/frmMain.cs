@@ -117,7 +117,7 @@ namespace MainProject
                 IPInterfaceProperties ipProp = i.GetIPProperties();
                 foreach(var ip in ipProp.UnicastAddresses)
                 {
-                    if (ip.Address.ToString().IndexOf(":",StringComparison.InvariantCultureIgnoreCase) > 0) continue;
+                    if (ip.Address.ToString().IndexOf(":",StringComparison.InvariantCultureIgnoreCase) >= 0) continue;
                     ips.Add("http://" + ip.Address?.ToString() + ":80");
                 }
             }

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace MainProject
+{
+    public class ListViewEx : ListView
+    {
+    }
+}
