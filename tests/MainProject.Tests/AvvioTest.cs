@@ -23,7 +23,7 @@ namespace MainProject.Tests
                     Assert.Equal("--", cbo.Text);
                     Assert.Contains("PDF", cbo.Items.Cast<object>().Select(i => i.ToString()));
                 }
-                Assert.Equal("1.95", Aiuto.Trova<TextBox>(f, "txtCommissioneBancomat").Text);
+                Assert.Equal(1.95.ToString("#0.00"), Aiuto.Trova<TextBox>(f, "txtCommissioneBancomat").Text);
                 string stato = Aiuto.Trova<StatusStrip>(f, "statusStrip1").Items["tsLog"].Text;
                 Assert.Contains("Collegarsi a http://127.0.0.1:80", stato);
                 Assert.DoesNotContain("::", stato);
