@@ -30,9 +30,9 @@ namespace MainProject.Tests
             return ApriScheda(scheda);
         }
 
-        static void Clic(Form f, string nome, params DialogResult[] risposte)
+        static System.Collections.Generic.List<string> Clic(Form f, string nome, params DialogResult[] risposte)
         {
-            Aiuto.Rispondi(() => Aiuto.Trova<Button>(f, nome).PerformClick(), risposte);
+            return Aiuto.Rispondi(() => Aiuto.Trova<Button>(f, nome).PerformClick(), risposte);
         }
 
         [Fact]
@@ -94,7 +94,7 @@ namespace MainProject.Tests
                     return ms.ToArray();
                 }
             });
-            Assert.Single(Aiuto.Rispondi(() => Aiuto.Trova<Button>(f, "btnPrintTestPagePos").PerformClick(), DialogResult.Yes));
+            Assert.Single(Clic(f, "btnPrintTestPagePos", DialogResult.Yes));
             Assert.True(ricevuto.Wait(10000));
             ascolto.Stop();
             byte[] dati = ricevuto.Result;
@@ -110,7 +110,7 @@ namespace MainProject.Tests
             Aiuto.NuovoDb();
             frmMain f = ApriScheda(2);
             Aiuto.Trova<TextBox>(f, "txtTestIpPrinterPos").Text = "127.0.0.1";
-            var testi = Aiuto.Rispondi(() => Aiuto.Trova<Button>(f, "btnPrintTestPagePos").PerformClick(), DialogResult.Yes, DialogResult.OK);
+            var testi = Clic(f, "btnPrintTestPagePos", DialogResult.Yes, DialogResult.OK);
             Assert.Equal(2, testi.Count);
             Assert.Contains("Impossibile stampare il documento", testi[1]);
             f.Close();
@@ -158,10 +158,10 @@ namespace MainProject.Tests
             TextBox bancomat = Aiuto.Trova<TextBox>(f, "txtCommissioneBancomat");
             TextBox carta = Aiuto.Trova<TextBox>(f, "txtCommissioneCartaCredito");
             bancomat.Text = "x";
-            Assert.Contains("La commissione bancomat non è valida", Aiuto.Rispondi(() => Aiuto.Trova<Button>(f, "btnSalvaCommissioni").PerformClick(), DialogResult.OK).Single());
+            Assert.Contains("La commissione bancomat non è valida", Clic(f, "btnSalvaCommissioni", DialogResult.OK).Single());
             bancomat.Text = 2.5.ToString();
             carta.Text = "y";
-            Assert.Contains("La commissione carta di credito non è valida", Aiuto.Rispondi(() => Aiuto.Trova<Button>(f, "btnSalvaCommissioni").PerformClick(), DialogResult.OK).Single());
+            Assert.Contains("La commissione carta di credito non è valida", Clic(f, "btnSalvaCommissioni", DialogResult.OK).Single());
             Assert.Equal(0, App.SQL.GetI("SELECT COUNT(*) FROM Sessione"));
             carta.Text = "3";
             Clic(f, "btnSalvaCommissioni", DialogResult.OK);
