@@ -37,6 +37,18 @@ namespace MainProject.Tests
         }
 
         /// <summary>
+        /// Preme il pulsante e risponde ai dialoghi che apre, come Rispondi.
+        /// </summary>
+        public static List<string> Premi(Form f, string nome, params DialogResult[] risposte)
+        {
+            return Rispondi(() =>
+            {
+                Trova<Button>(f, nome).PerformClick();
+                Application.DoEvents();
+            }, risposte);
+        }
+
+        /// <summary>
         /// Esegue act; ogni finestra modale che si apre riceve la risposta successiva (l'ultima si
         /// ripete). Restituisce i testi delle finestre, titolo e messaggio.
         /// </summary>

@@ -76,7 +76,7 @@ namespace MainProject.Tests
             Aiuto.Trova<ComboBoxEx>(f, "cboMenuTipo").SelectById(3);
             Aiuto.Trova<CheckBox>(f, "chkMenuQtaDisp").Checked = true;
             Aiuto.Trova<TextBox>(f, "txtMenuQtaDisp").Text = "7";
-            Assert.Empty(Aiuto.Rispondi(() => Clic(f, "btnSalvaMenu"), DialogResult.OK));
+            Assert.Empty(Aiuto.Premi(f, "btnSalvaMenu", DialogResult.OK));
             Assert.Equal("Panino|4.46|3|7|FFFFFF", App.SQL.GetS("SELECT DescVoce || '|' || Prezzo || '|' || Tipo || '|' || Disponibile || '|' || Colore1 FROM Voci"));
             Assert.EndsWith("Menu salvato", Aiuto.Trova<StatusStrip>(f, "statusStrip1").Items["tsLog"].Text);
             f.Close();
@@ -94,7 +94,7 @@ namespace MainProject.Tests
             TextBox qta = Aiuto.Trova<TextBox>(f, "txtMenuQtaDisp");
             Action<string> rifiuta = messaggio =>
             {
-                var testi = Aiuto.Rispondi(() => Clic(f, "btnSalvaMenu"), DialogResult.OK);
+                var testi = Aiuto.Premi(f, "btnSalvaMenu", DialogResult.OK);
                 Assert.Single(testi);
                 Assert.Contains(messaggio, testi[0]);
             };
@@ -129,11 +129,11 @@ namespace MainProject.Tests
             frmMain f = Aiuto.Apri();
             ListView lv = Aiuto.Trova<ListView>(f, "lvMenu");
 
-            Assert.Single(Aiuto.Rispondi(() => Clic(f, "btnEliminaMenu"), DialogResult.No));
+            Assert.Single(Aiuto.Premi(f, "btnEliminaMenu", DialogResult.No));
             Assert.Equal(2, lv.Items.Count);
             Assert.Equal(2, App.SQL.GetL("SELECT COUNT(*) FROM Voci"));
 
-            Assert.Single(Aiuto.Rispondi(() => Clic(f, "btnEliminaMenu"), DialogResult.Yes));
+            Assert.Single(Aiuto.Premi(f, "btnEliminaMenu", DialogResult.Yes));
             Assert.Equal(new[] { "Birra" }, lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
             Assert.Equal("Birra", App.SQL.GetS("SELECT group_concat(DescVoce) FROM Voci"));
             f.Close();

@@ -30,11 +30,6 @@ namespace MainProject.Tests
             return ApriScheda(scheda);
         }
 
-        static System.Collections.Generic.List<string> Clic(Form f, string nome, params DialogResult[] risposte)
-        {
-            return Aiuto.Rispondi(() => Aiuto.Trova<Button>(f, nome).PerformClick(), risposte);
-        }
-
         [Fact]
         public void Stampanti_SalvateERimostrateAlRiavvio()
         {
@@ -46,7 +41,7 @@ namespace MainProject.Tests
             Aiuto.Trova<CheckBox>(f, "chkAttiva32").Checked = true;
             Aiuto.Trova<TextBox>(f, "txtIP32").Text = "127.0.0.1";
             Aiuto.Trova<CheckBox>(f, "chkAttiva42").Checked = true;
-            Clic(f, "btnSalvaOpzioni", DialogResult.OK);
+            Aiuto.Premi(f, "btnSalvaOpzioni", DialogResult.OK);
             Assert.False(Aiuto.Trova<CheckBox>(f, "chkAttiva42").Checked);
 
             f = Riavvia(db, f, 2);
@@ -69,8 +64,8 @@ namespace MainProject.Tests
                 "(1, 0, '2026-05-01', NULL, ''), (1, 1, '2026-05-01', NULL, 'x'), (1, 2, '2026-05-01', NULL, ''), " +
                 "(1, 3, '2026-05-01', NULL, ''), (1, 4, '2026-05-01', NULL, ''), (2, 1, '2026-05-01', '2026-05-01 10:00:00', 'ok')"));
             frmMain f = ApriScheda(2);
-            foreach (var r in new[] { "0", "1", "3", "4" }) Clic(f, "btnAzzera" + r, DialogResult.Yes);
-            Clic(f, "btnAzzera2", DialogResult.No);
+            foreach (var r in new[] { "0", "1", "3", "4" }) Aiuto.Premi(f, "btnAzzera" + r, DialogResult.Yes);
+            Aiuto.Premi(f, "btnAzzera2", DialogResult.No);
             Assert.Equal("1:0: - Annullato da supervisore,1:1:x - Annullato da supervisore,1:3: - Annullato da supervisore,1:4: - Annullato da supervisore,2:1:ok",
                 App.SQL.GetS("SELECT group_concat(IDOrdine || ':' || Tipo || ':' || Note) FROM (SELECT * FROM Stampe WHERE Stampato IS NOT NULL ORDER BY IDOrdine, Tipo)"));
             Assert.Equal(1, App.SQL.GetI("SELECT COUNT(*) FROM Stampe WHERE Stampato='2026-05-01 10:00:00'"));
@@ -94,7 +89,7 @@ namespace MainProject.Tests
                     return ms.ToArray();
                 }
             });
-            Assert.Single(Clic(f, "btnPrintTestPagePos", DialogResult.Yes));
+            Assert.Single(Aiuto.Premi(f, "btnPrintTestPagePos", DialogResult.Yes));
             Assert.True(ricevuto.Wait(10000));
             ascolto.Stop();
             byte[] dati = ricevuto.Result;
@@ -110,7 +105,7 @@ namespace MainProject.Tests
             Aiuto.NuovoDb();
             frmMain f = ApriScheda(2);
             Aiuto.Trova<TextBox>(f, "txtTestIpPrinterPos").Text = "127.0.0.1";
-            var testi = Clic(f, "btnPrintTestPagePos", DialogResult.Yes, DialogResult.OK);
+            var testi = Aiuto.Premi(f, "btnPrintTestPagePos", DialogResult.Yes, DialogResult.OK);
             Assert.Equal(2, testi.Count);
             Assert.Contains("Impossibile stampare il documento", testi[1]);
             f.Close();
@@ -123,10 +118,10 @@ namespace MainProject.Tests
             frmMain f = ApriScheda(3);
             TextBox pwd = Aiuto.Trova<TextBox>(f, "txtNuovaPassword");
             pwd.Text = "abc";
-            Clic(f, "btnCambiaPassword", DialogResult.Yes, DialogResult.OK);
+            Aiuto.Premi(f, "btnCambiaPassword", DialogResult.Yes, DialogResult.OK);
             Assert.Equal("", App.SQL.GetS("SELECT STR FROM Sessione WHERE Nome='WebPagesPassword'"));
             pwd.Text = "abcd";
-            Clic(f, "btnCambiaPassword", DialogResult.Yes, DialogResult.OK);
+            Aiuto.Premi(f, "btnCambiaPassword", DialogResult.Yes, DialogResult.OK);
             string md5 = string.Concat(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes("abcd")).Select(b => b.ToString("x2")));
             Assert.Equal(md5, App.SQL.GetS("SELECT STR FROM Sessione WHERE Nome='WebPagesPassword'"));
             f.Close();
@@ -140,9 +135,9 @@ namespace MainProject.Tests
                 "INSERT INTO Ordini_Righe (IDOrdine) VALUES (1); INSERT INTO Stampe (IDOrdine) VALUES (1); INSERT INTO Movimenti DEFAULT VALUES;"));
             App.SQL.SessionUpdateStr("WebPagesPassword", "x", true);
             frmMain f = ApriScheda(3);
-            Clic(f, "btnAzzeraTuttiDati", DialogResult.Yes, DialogResult.No);
+            Aiuto.Premi(f, "btnAzzeraTuttiDati", DialogResult.Yes, DialogResult.No);
             Assert.Equal(1, App.SQL.GetI("SELECT COUNT(*) FROM Ordini"));
-            Clic(f, "btnAzzeraTuttiDati", DialogResult.Yes, DialogResult.Yes, DialogResult.OK);
+            Aiuto.Premi(f, "btnAzzeraTuttiDati", DialogResult.Yes, DialogResult.Yes, DialogResult.OK);
             Assert.Equal("0,0,0,0,0,0,0,0,1,10", App.SQL.GetS("SELECT (SELECT COUNT(*) FROM Ordini) || ',' || (SELECT COUNT(*) FROM Ordini_Righe) || ',' || " +
                 "(SELECT COUNT(*) FROM Stampe) || ',' || (SELECT COUNT(*) FROM Movimenti) || ',' || (SELECT group_concat(seq) FROM sqlite_sequence WHERE name <> 'Voci') || ',' || " +
                 "(SELECT COUNT(*) FROM Voci) || ',' || (SELECT COUNT(*) FROM Stampanti)"));
@@ -158,13 +153,13 @@ namespace MainProject.Tests
             TextBox bancomat = Aiuto.Trova<TextBox>(f, "txtCommissioneBancomat");
             TextBox carta = Aiuto.Trova<TextBox>(f, "txtCommissioneCartaCredito");
             bancomat.Text = "x";
-            Assert.Contains("La commissione bancomat non è valida", Clic(f, "btnSalvaCommissioni", DialogResult.OK).Single());
+            Assert.Contains("La commissione bancomat non è valida", Aiuto.Premi(f, "btnSalvaCommissioni", DialogResult.OK).Single());
             bancomat.Text = 2.5.ToString();
             carta.Text = "y";
-            Assert.Contains("La commissione carta di credito non è valida", Clic(f, "btnSalvaCommissioni", DialogResult.OK).Single());
+            Assert.Contains("La commissione carta di credito non è valida", Aiuto.Premi(f, "btnSalvaCommissioni", DialogResult.OK).Single());
             Assert.Equal(0, App.SQL.GetI("SELECT COUNT(*) FROM Sessione"));
             carta.Text = "3";
-            Clic(f, "btnSalvaCommissioni", DialogResult.OK);
+            Aiuto.Premi(f, "btnSalvaCommissioni", DialogResult.OK);
 
             f = Riavvia(db, f, 3);
             Assert.Equal(2.5.ToString("#0.00"), Aiuto.Trova<TextBox>(f, "txtCommissioneBancomat").Text);

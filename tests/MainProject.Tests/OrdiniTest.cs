@@ -53,7 +53,7 @@ namespace MainProject.Tests
             frmMain f = ApriConOrdini();
             ListView lv = Aiuto.Trova<ListView>(f, "lvOrdini");
             Seleziona(lv, 1);
-            Assert.Single(Aiuto.Rispondi(() => Aiuto.Trova<Button>(f, "btnEliminaOrdine").PerformClick(), DialogResult.Yes));
+            Assert.Single(Aiuto.Premi(f, "btnEliminaOrdine", DialogResult.Yes));
             Assert.Single(lv.Items);
             Assert.Equal("8", App.SQL.GetS("SELECT group_concat(IDOrdine) FROM Ordini"));
             Assert.Equal("8", App.SQL.GetS("SELECT group_concat(DISTINCT IDOrdine) FROM Ordini_Righe"));
