@@ -229,6 +229,11 @@ namespace MainProject
                                 // keeps the text above that point.
                                 if (this.rotateAngle != 180)
                                 {
+                                    if (this.rotateAngle != 0)
+                                    {
+                                        ev.Graphics.TranslateTransform(angleX, angleY);
+                                        ev.Graphics.RotateTransform(this.rotateAngle);
+                                    }
                                     ev.Graphics.TranslateTransform(x, y + height);
                                     ev.Graphics.RotateTransform(t.angle);
                                     ev.Graphics.DrawString(t.text, printFont, Brushes.Black, 0, -height);

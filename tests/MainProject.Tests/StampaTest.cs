@@ -2,8 +2,10 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Xunit;
 
@@ -56,6 +58,37 @@ namespace MainProject.Tests
             Assert.Contains("Pages:           2", Esegui("pdfinfo", pdf));
             Assert.Contains("Primo foglio", Esegui("pdftotext", "-f 1 -l 1 " + pdf + " -"));
             Assert.Contains("Secondo foglio", Esegui("pdftotext", "-f 2 -l 2 " + pdf + " -"));
+        }
+
+        [Fact]
+        public void EtichettaRuotata_RuotaAncheIlTestoInclinato()
+        {
+            // Etichetta 150 x 100 ruotata di 90 gradi attorno a (142, 103): il testo in (20, 30)
+            // con angolo 90 finisce a sinistra di x = 112 mm e sotto y = 123 mm.
+            using (cPrinter stampante = new cPrinter())
+            using (var bmp = new Bitmap(827, 1169))
+            {
+                stampante.objs.Add(new PrintTextObj { page = 0, x = 20, y = 30, text = "Ruotato", fontName = "Arial", fontSize = 6, angle = 90 });
+                stampante.Prepare(false, 10, 10, 10, 10, 90, 150, 100);
+                bmp.SetResolution(100, 100);
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    var pagina = new Rectangle(0, 0, 827, 1169);
+                    typeof(cPrinter).GetMethod("pd_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(stampante, new object[] { null, new PrintPageEventArgs(g, pagina, pagina, new PageSettings()) });
+                }
+                int minX = int.MaxValue, maxX = -1, minY = int.MaxValue, maxY = -1;
+                for (int px = 0; px < bmp.Width; px++)
+                    for (int py = 0; py < bmp.Height; py++)
+                        if (bmp.GetPixel(px, py).R < 128)
+                        {
+                            minX = Math.Min(minX, px); maxX = Math.Max(maxX, px);
+                            minY = Math.Min(minY, py); maxY = Math.Max(maxY, py);
+                        }
+                Assert.InRange(maxX * 0.254, 100, 113);
+                Assert.InRange(minY * 0.254, 122, 135);
+            }
         }
     }
 }
