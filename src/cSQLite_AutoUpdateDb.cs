@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SQLite;
+using System.Globalization;
 
 namespace MainProject
 {
@@ -11,7 +12,7 @@ namespace MainProject
             // Both sides are lowered, so "Price" matches a column named "PRICE".
             return GetL("SELECT COUNT(*) FROM pragma_table_info(@tab) WHERE LOWER(name)=@col",
                     new SQLiteParameter("tab", table),
-                    new SQLiteParameter("col", column.ToLower())
+                    new SQLiteParameter("col", column.ToLowerInvariant())
                 ) == 1;
         }
 
@@ -50,7 +51,7 @@ namespace MainProject
 
                 case COLUMN_REAL:
                     float b = 0;
-                    if (defValue != null && float.TryParse(defValue, out b)) defSql += " DEFAULT " + defValue + " ";
+                    if (defValue != null && float.TryParse(defValue, NumberStyles.Float, CultureInfo.InvariantCulture, out b)) defSql += " DEFAULT " + defValue + " ";
                     return App.SQL.Execute("ALTER TABLE " + table + " ADD COLUMN '" + field + "' REAL " + defSql);
 
                 case COLUMN_DATETIME:

@@ -1,6 +1,8 @@
 using System;
 using System.Data.SQLite;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 namespace MainProject.Tests
@@ -129,6 +131,11 @@ namespace MainProject.Tests
             Assert.Equal("?", App.SQL.SessionGetStr("vuoto", "?"));
             Assert.Equal(-3, App.SQL.SessionGetInt("manca", -3));
             Assert.Equal(-1.5, App.SQL.SessionGetDbl("s", -1.5));
+
+            // Senza la tabella Sessione il caricamento lascia i valori predefiniti.
+            Assert.True(App.SQL.Execute("DROP TABLE Sessione"));
+            App.SQL.SessionLoad();
+            Assert.Equal("?", App.SQL.SessionGetStr("s", "?"));
         }
 
         [Fact]
@@ -146,12 +153,25 @@ namespace MainProject.Tests
             Assert.True(App.SQL.CreateField("t", "c1", cSQLite.COLUMN_TEXT, "l'a", true));
             Assert.True(App.SQL.CreateField("t", "c2", cSQLite.COLUMN_INTEGER, "7"));
             Assert.True(App.SQL.CreateField("t", "c3", cSQLite.COLUMN_INTEGER, "x"));
-            Assert.True(App.SQL.CreateField("t", "c4", cSQLite.COLUMN_REAL, 1.5.ToString()));
+            // Il default REAL è SQL, col punto, in qualunque cultura; "ID" va trovato anche in turco.
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+                Assert.True(App.SQL.ColumnExists("t", "ID"));
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+                Assert.True(App.SQL.CreateField("t", "c4", cSQLite.COLUMN_REAL, "1.5", true));
+                Assert.True(App.SQL.CreateField("t", "c8", cSQLite.COLUMN_REAL, "1,5"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
             Assert.True(App.SQL.CreateField("t", "c5", cSQLite.COLUMN_DATETIME, "'2026-01-02'"));
             Assert.False(App.SQL.CreateField("t", "c6", cSQLite.COLUMN_TEXT, null, true));
             Assert.False(App.SQL.CreateField("t", "c7", 9));
-            Assert.Equal("l'a|7||1.5|2026-01-02", App.SQL.GetS("SELECT c1 || '|' || c2 || '|' || ifnull(c3, '') || '|' || c4 || '|' || CAST(c5 AS TEXT) FROM t WHERE id=1"));
-            Assert.Equal("TEXT,INTEGER,INTEGER,REAL,DATETIME", App.SQL.GetS("SELECT group_concat(type) FROM pragma_table_info('t') WHERE name LIKE 'c_'"));
+            Assert.Equal("l'a|7||1.5|2026-01-02", App.SQL.GetS("SELECT c1 || '|' || c2 || '|' || ifnull(c3, '') || '|' || c4 || '|' || CAST(c5 AS TEXT) || ifnull(c8, '') FROM t WHERE id=1"));
+            Assert.Equal("TEXT,INTEGER,INTEGER,REAL,REAL,DATETIME", App.SQL.GetS("SELECT group_concat(type) FROM pragma_table_info('t') WHERE name LIKE 'c_'"));
             Assert.Equal(1, App.SQL.GetI("SELECT \"notnull\" FROM pragma_table_info('t') WHERE name='c1'"));
         }
 
