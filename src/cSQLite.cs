@@ -629,7 +629,7 @@ namespace MainProject
             SQLiteDataReader dr = null;
             using (GetReader("SELECT Nome, STR, NUM, LNG, DBL FROM Sessione", ref dr))
             {
-                while (dr.Read())
+                while (dr != null && dr.Read())
                 {
                     // Only the first row for a name counts; later duplicates are skipped.
                     if (htNames.ContainsKey(dr.GetString(0))) continue;
@@ -660,7 +660,7 @@ namespace MainProject
                         if (!htDbl.ContainsKey(dr.GetString(0))) htDbl.Add(dr.GetString(0), dr.GetDouble(4));
                     }
                 }
-                dr.Dispose();
+                if (dr != null) dr.Dispose();
             }
         }
 
