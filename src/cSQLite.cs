@@ -46,7 +46,7 @@ namespace MainProject
 
             // The functions are bound first, then statistics, an integrity check with one
             // VACUUM/REINDEX repair attempt, VACUUM and a checkpoint. Any exception, including the
-            // ones thrown below, is logged and becomes a false return.
+            // ones thrown below, is logged, closes the connection and becomes a false return.
             try
             {
                 cn = new SQLiteConnection(strConn);
@@ -84,6 +84,7 @@ namespace MainProject
             catch (Exception ee)
             {
                 App.Log(ee.Message);
+                if (cn != null) cn.Close();
             }
 
             return false;
@@ -247,6 +248,7 @@ namespace MainProject
             catch (Exception ee)
             {
                 App.Log(ee.Message + "\nSQL=" + command);
+                if (dr != null) dr.Dispose();
             }
             return Out;
         }
@@ -278,6 +280,7 @@ namespace MainProject
             catch (Exception ee)
             {
                 App.Log(ee.Message + "\nSQL=" + command);
+                if (dr != null) dr.Dispose();
             }
             return Out;
         }
@@ -307,7 +310,7 @@ namespace MainProject
             catch (Exception ee)
             {
                 App.Log(ee.Message + "\nSQL=" + command);
-
+                if (dr != null) dr.Dispose();
             }
             return Out;
         }
@@ -339,6 +342,7 @@ namespace MainProject
             catch (Exception ee)
             {
                 App.Log(ee.Message + "\nSQL=" + command);
+                if (dr != null) dr.Dispose();
             }
             return Out;
         }
