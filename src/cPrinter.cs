@@ -41,9 +41,9 @@ namespace MainProject
         /// <summary>
         /// Millimetres per dot at each resolution, e.g. DPI300 = 25.4 / 300 ≈ 0.0847 mm.
         /// </summary>
-        public const float DPI72 = (((float)1) / ((float)72)) * ((float)25.4);
-        public const float DPI200 = (((float)1) / ((float)200)) * ((float)25.4);
-        public const float DPI300 = (((float)1) / ((float)300)) * ((float)25.4);
+        public const float DPI72 = 1f / 72 * 25.4f;
+        public const float DPI200 = 1f / 200 * 25.4f;
+        public const float DPI300 = 1f / 300 * 25.4f;
 
         public string PrinterName
         {
@@ -53,7 +53,7 @@ namespace MainProject
 
         public cPrinter()
         {
-            this.printFont = new Font("Arial", (float)12.0);
+            this.printFont = new Font("Arial", 12f);
 
             pd = new PrintDocument();
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);
@@ -77,9 +77,7 @@ namespace MainProject
 
         public int CheckPrinterStatus()
         {
-            int ret = 0;
-
-            return ret;
+            return 0;
         }
 
         /// <summary>
@@ -99,7 +97,7 @@ namespace MainProject
         /// </summary>
         private int Px(float valMm)
         {
-            return (int)Math.Floor((float)(valMm / DPI300));
+            return (int)Math.Floor(valMm / DPI300);
         }
 
         /// <summary>
@@ -107,7 +105,7 @@ namespace MainProject
         /// </summary>
         private int Mm(float valPx)
         {
-            return (int)Math.Floor((float)(valPx * DPI300));
+            return (int)Math.Floor(valPx * DPI300);
         }
 
         public void Prepare(bool pageLandscape)
@@ -147,11 +145,8 @@ namespace MainProject
 
         public void Print()
         {
-            System.Drawing.Printing.PrintController originalPC = null;
-
             // Replaces the default controller, which shows a progress dialog.
-            originalPC = new StandardPrintController();
-            pd.PrintController = originalPC;
+            pd.PrintController = new StandardPrintController();
 
             pd.Print();
         }
