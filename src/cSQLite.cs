@@ -168,8 +168,7 @@ namespace MainProject
                 using (var cmd = new SQLiteCommand(command, cn))
                 {
                     if (sqlParams != null) cmd.Parameters.AddRange(sqlParams);
-                    var r = cmd.ExecuteScalar();
-                    return r;
+                    return cmd.ExecuteScalar();
                 }
             }
             catch (Exception ee)
@@ -187,8 +186,7 @@ namespace MainProject
                     if (sqlParams != null) cmd.Parameters.AddRange(sqlParams);
                     // A NULL value (DBNull) or a non-string value fails the cast, which is caught
                     // and yields an empty string, the same as a missing row.
-                    var r = (string)(cmd.ExecuteScalar() ?? string.Empty);
-                    return r;
+                    return (string)(cmd.ExecuteScalar() ?? string.Empty);
                 }
             }
             catch (Exception ee)
@@ -354,7 +352,6 @@ namespace MainProject
             // The scalar goes through ToString and int.Parse, so a stored text "42" also works. A
             // NULL (empty text) or a value such as "4.5" fails parsing and gives 0, as does a
             // missing row.
-            int Risultato = 0;
             try
             {
                 using (var cmd = new SQLiteCommand(command, cn))
@@ -362,8 +359,7 @@ namespace MainProject
                     if (sqlParams != null) cmd.Parameters.AddRange(sqlParams);
                     var t = cmd.ExecuteScalar();
                     if (t == null) return 0;
-                    Risultato = int.Parse(t.ToString());
-                    return Risultato;
+                    return int.Parse(t.ToString());
                 }
             }
             catch (Exception ee)
@@ -409,8 +405,7 @@ namespace MainProject
                     object t = cmd.ExecuteScalar();
                     cmd.Parameters.Clear();
                     if (t == null) return 0;
-                    float Risultato = float.Parse(t.ToString());
-                    return Risultato;
+                    return float.Parse(t.ToString());
                 }
             }
             catch (Exception ee)
@@ -430,8 +425,7 @@ namespace MainProject
                     object t = cmd.ExecuteScalar();
                     cmd.Parameters.Clear();
                     if (t == null) return 0;
-                    double Risultato = double.Parse(t.ToString());
-                    return Risultato;
+                    return double.Parse(t.ToString());
                 }
             }
             catch (Exception ee)
