@@ -31,9 +31,26 @@ namespace MainProject.Tests
             return f;
         }
 
+        /// <summary>
+        /// Apre frmMain sulla scheda indicata (0 Menu, 1 Ordini, 2 Stampanti, 3 Varie).
+        /// </summary>
+        public static frmMain ApriScheda(int scheda)
+        {
+            frmMain f = Apri();
+            Trova<TabControl>(f, "Tabs").SelectedIndex = scheda;
+            Application.DoEvents();
+            return f;
+        }
+
         public static T Trova<T>(Form f, string nome) where T : Control
         {
             return (T)f.Controls.Find(nome, true)[0];
+        }
+
+        public static void Clic(Form f, string nome)
+        {
+            Trova<Button>(f, nome).PerformClick();
+            Application.DoEvents();
         }
 
         /// <summary>
@@ -41,11 +58,7 @@ namespace MainProject.Tests
         /// </summary>
         public static List<string> Premi(Form f, string nome, params DialogResult[] risposte)
         {
-            return Rispondi(() =>
-            {
-                Trova<Button>(f, nome).PerformClick();
-                Application.DoEvents();
-            }, risposte);
+            return Rispondi(() => Clic(f, nome), risposte);
         }
 
         /// <summary>

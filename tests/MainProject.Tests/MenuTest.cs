@@ -20,12 +20,6 @@ namespace MainProject.Tests
                 new System.Data.SQLite.SQLiteParameter("c", colore)));
         }
 
-        static void Clic(Form f, string nome)
-        {
-            Aiuto.Trova<Button>(f, nome).PerformClick();
-            Application.DoEvents();
-        }
-
         static void Invoca(Control c, string metodo, EventArgs e)
         {
             typeof(Control).GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
@@ -37,7 +31,7 @@ namespace MainProject.Tests
             Aiuto.NuovoDb();
             Voce("Acqua", 1, 2, -1, "FFFFFF");
             frmMain f = Aiuto.Apri();
-            Clic(f, "btnAggiungiMenu");
+            Aiuto.Clic(f, "btnAggiungiMenu");
             ListView lv = Aiuto.Trova<ListView>(f, "lvMenu");
             Assert.Equal(2, lv.Items.Count);
             long id = App.SQL.GetL("SELECT MAX(IDVoce) FROM Voci");
@@ -70,7 +64,7 @@ namespace MainProject.Tests
         {
             Aiuto.NuovoDb();
             frmMain f = Aiuto.Apri();
-            Clic(f, "btnAggiungiMenu");
+            Aiuto.Clic(f, "btnAggiungiMenu");
             Aiuto.Trova<TextBox>(f, "txtMenuDesc").Text = " Panino ";
             Aiuto.Trova<TextBox>(f, "txtMenuPrezzo").Text = 4.456.ToString();
             Aiuto.Trova<ComboBoxEx>(f, "cboMenuTipo").SelectById(3);
@@ -149,11 +143,11 @@ namespace MainProject.Tests
             frmMain f = Aiuto.Apri();
             ListView lv = Aiuto.Trova<ListView>(f, "lvMenu");
             lv.Items[2].Selected = true;
-            Clic(f, "btnMuoviMenuSu");
-            Clic(f, "btnMuoviMenuSu");
+            Aiuto.Clic(f, "btnMuoviMenuSu");
+            Aiuto.Clic(f, "btnMuoviMenuSu");
             lv.Items[1].Selected = true;
-            Clic(f, "btnMuoviMenuGiu");
-            Clic(f, "btnAggiornaSequenzaMenu");
+            Aiuto.Clic(f, "btnMuoviMenuGiu");
+            Aiuto.Clic(f, "btnAggiornaSequenzaMenu");
             Assert.Equal(new[] { "C", "B", "A" }, lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text));
             Assert.Equal(new[] { "01", "02", "03" }, lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
             Assert.Equal("C1,B2,A3", App.SQL.GetS("SELECT group_concat(DescVoce || Posizione) FROM (SELECT * FROM Voci ORDER BY Posizione)"));
@@ -189,7 +183,7 @@ namespace MainProject.Tests
             Invoca(colore, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
             Assert.Equal(scelto.ToArgb(), colore.BackColor.ToArgb());
 
-            Clic(f, "btnSalvaMenu");
+            Aiuto.Clic(f, "btnSalvaMenu");
             Assert.Equal(scelto.R.ToString("X2") + scelto.G.ToString("X2") + scelto.B.ToString("X2"), App.SQL.GetS("SELECT Colore1 FROM Voci"));
             colore.BackColor = Color.White;
             ListView lv = Aiuto.Trova<ListView>(f, "lvMenu");

@@ -15,26 +15,18 @@ namespace MainProject.Tests
     /// </summary>
     public class OpzioniTest
     {
-        static frmMain ApriScheda(int scheda)
-        {
-            frmMain f = Aiuto.Apri();
-            Aiuto.Trova<TabControl>(f, "Tabs").SelectedIndex = scheda;
-            Application.DoEvents();
-            return f;
-        }
-
         static frmMain Riavvia(string db, frmMain f, int scheda)
         {
             f.Close();
             Assert.True(Program.ApriDatabase(db));
-            return ApriScheda(scheda);
+            return Aiuto.ApriScheda(scheda);
         }
 
         [Fact]
         public void Stampanti_SalvateERimostrateAlRiavvio()
         {
             string db = Aiuto.NuovoDb();
-            frmMain f = ApriScheda(2);
+            frmMain f = Aiuto.ApriScheda(2);
             Aiuto.Trova<ComboBoxEx>(f, "cboStp01").SelectByString("PDF");
             Aiuto.Trova<CheckBox>(f, "chkAttiva01").Checked = true;
             Aiuto.Trova<ComboBoxEx>(f, "cboStp32").SelectByString("Indirizzo IP");
@@ -63,7 +55,7 @@ namespace MainProject.Tests
             Assert.True(App.SQL.Execute("INSERT INTO Stampe (IDOrdine, Tipo, Data, Stampato, Note) VALUES " +
                 "(1, 0, '2026-05-01', NULL, ''), (1, 1, '2026-05-01', NULL, 'x'), (1, 2, '2026-05-01', NULL, ''), " +
                 "(1, 3, '2026-05-01', NULL, ''), (1, 4, '2026-05-01', NULL, ''), (2, 1, '2026-05-01', '2026-05-01 10:00:00', 'ok')"));
-            frmMain f = ApriScheda(2);
+            frmMain f = Aiuto.ApriScheda(2);
             foreach (var r in new[] { "0", "1", "3", "4" }) Aiuto.Premi(f, "btnAzzera" + r, DialogResult.Yes);
             Aiuto.Premi(f, "btnAzzera2", DialogResult.No);
             Assert.Equal("1:0: - Annullato da supervisore,1:1:x - Annullato da supervisore,1:3: - Annullato da supervisore,1:4: - Annullato da supervisore,2:1:ok",
@@ -76,7 +68,7 @@ namespace MainProject.Tests
         public void TestPos_InviaLoScontrinoEscPos()
         {
             Aiuto.NuovoDb();
-            frmMain f = ApriScheda(2);
+            frmMain f = Aiuto.ApriScheda(2);
             Aiuto.Trova<TextBox>(f, "txtTestIpPrinterPos").Text = "127.0.0.1";
             var ascolto = new TcpListener(IPAddress.Loopback, 9100);
             ascolto.Start();
@@ -103,7 +95,7 @@ namespace MainProject.Tests
         public void TestPos_SenzaStampanteMostraLErrore()
         {
             Aiuto.NuovoDb();
-            frmMain f = ApriScheda(2);
+            frmMain f = Aiuto.ApriScheda(2);
             Aiuto.Trova<TextBox>(f, "txtTestIpPrinterPos").Text = "127.0.0.1";
             var testi = Aiuto.Premi(f, "btnPrintTestPagePos", DialogResult.Yes, DialogResult.OK);
             Assert.Equal(2, testi.Count);
@@ -115,7 +107,7 @@ namespace MainProject.Tests
         public void Password_SalvataComeMD5DaQuattroCaratteri()
         {
             Aiuto.NuovoDb();
-            frmMain f = ApriScheda(3);
+            frmMain f = Aiuto.ApriScheda(3);
             TextBox pwd = Aiuto.Trova<TextBox>(f, "txtNuovaPassword");
             pwd.Text = "abc";
             Aiuto.Premi(f, "btnCambiaPassword", DialogResult.Yes, DialogResult.OK);
@@ -134,7 +126,7 @@ namespace MainProject.Tests
             Assert.True(App.SQL.Execute("INSERT INTO Voci (DescVoce) VALUES ('Acqua'); INSERT INTO Ordini (Data, NCassa, Tavolo, Persone) VALUES ('2026-05-01 12:00:00', 1, 'A1', 2);" +
                 "INSERT INTO Ordini_Righe (IDOrdine) VALUES (1); INSERT INTO Stampe (IDOrdine) VALUES (1); INSERT INTO Movimenti DEFAULT VALUES;"));
             App.SQL.SessionUpdateStr("WebPagesPassword", "x", true);
-            frmMain f = ApriScheda(3);
+            frmMain f = Aiuto.ApriScheda(3);
             Aiuto.Premi(f, "btnAzzeraTuttiDati", DialogResult.Yes, DialogResult.No);
             Assert.Equal(1, App.SQL.GetI("SELECT COUNT(*) FROM Ordini"));
             Aiuto.Premi(f, "btnAzzeraTuttiDati", DialogResult.Yes, DialogResult.Yes, DialogResult.OK);
@@ -149,7 +141,7 @@ namespace MainProject.Tests
         public void Commissioni_SalvateERimostrate()
         {
             string db = Aiuto.NuovoDb();
-            frmMain f = ApriScheda(3);
+            frmMain f = Aiuto.ApriScheda(3);
             TextBox bancomat = Aiuto.Trova<TextBox>(f, "txtCommissioneBancomat");
             TextBox carta = Aiuto.Trova<TextBox>(f, "txtCommissioneCartaCredito");
             bancomat.Text = "x";

@@ -16,10 +16,7 @@ namespace MainProject.Tests
                 "INSERT INTO Voci (IDVoce, DescVoce, Prezzo, Tipo) VALUES (1, 'Panino', 4.5, 1), (2, 'Birra', 3, 2), (3, 'Acqua', 1, 2);" +
                 "INSERT INTO Ordini (IDOrdine, Data, NCassa, Tavolo, Persone) VALUES (7, '2026-05-02 20:15:00', 2, 'B22', 1), (8, '2026-05-01 19:00:00', 1, 'A1', 4);" +
                 "INSERT INTO Ordini_Righe (IDOrdine, IDVoce, Quantita) VALUES (7, 1, 2), (7, 2, 1), (7, 3, 3), (8, 2, 1);"));
-            frmMain f = Aiuto.Apri();
-            Aiuto.Trova<TabControl>(f, "Tabs").SelectedIndex = 1;
-            Application.DoEvents();
-            return f;
+            return Aiuto.ApriScheda(1);
         }
 
         static void Seleziona(ListView lv, int i)
@@ -67,7 +64,7 @@ namespace MainProject.Tests
             Seleziona(Aiuto.Trova<ListView>(f, "lvOrdini"), 1);
             Aiuto.Rispondi(() =>
             {
-                for (int g = 1; g <= 4; g++) Aiuto.Trova<Button>(f, "btnOrdineStampa" + g).PerformClick();
+                for (int g = 1; g <= 4; g++) Aiuto.Clic(f, "btnOrdineStampa" + g);
             }, DialogResult.Yes, DialogResult.No, DialogResult.Yes, DialogResult.Yes);
             Assert.Equal("7:1,7:3,7:4", App.SQL.GetS("SELECT group_concat(IDOrdine || ':' || Tipo) FROM (SELECT * FROM Stampe WHERE Stampato IS NULL AND Data IS NOT NULL ORDER BY Tipo)"));
             f.Close();
