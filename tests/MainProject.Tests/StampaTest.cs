@@ -78,13 +78,13 @@ namespace MainProject.Tests
                     typeof(cPrinter).GetMethod("pd_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(stampante, new object[] { null, new PrintPageEventArgs(g, pagina, pagina, new PageSettings()) });
                 }
-                int minX = int.MaxValue, maxX = -1, minY = int.MaxValue, maxY = -1;
+                int maxX = -1, minY = int.MaxValue;
                 for (int px = 0; px < bmp.Width; px++)
                     for (int py = 0; py < bmp.Height; py++)
                         if (bmp.GetPixel(px, py).R < 128)
                         {
-                            minX = Math.Min(minX, px); maxX = Math.Max(maxX, px);
-                            minY = Math.Min(minY, py); maxY = Math.Max(maxY, py);
+                            maxX = Math.Max(maxX, px);
+                            minY = Math.Min(minY, py);
                         }
                 Assert.InRange(maxX * 0.254, 100, 113);
                 Assert.InRange(minY * 0.254, 122, 135);
